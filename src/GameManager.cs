@@ -43,14 +43,13 @@ public class GameManager : MonoBehaviour
         // Scene1". AnswerManager.PushButtonAction reads it to pick the next scene.
         Island.IslandCount++;
         //シーン開始時には地上の壁を表示させる
+        wallNo = WALL_ILAND;
         if (Island.IslandCount == 1)
         {
-            wallNo = WALL_ILAND;
             DisplayMessage("あなたにはこの島の代表として皆が住める町を作ってもらいたいのです。\nあなたの目標は困っている人の話を聴き要望に合った建物を建てることです。\n話を聴くためにまずは人のアイコンをタップしてみましょう\n");
         }
         else if (Island.IslandCount == 2)
         {
-            wallNo = WALL_ILAND;
             DisplayMessage("これでやっと島に皆が使えるスーパーができましたね！\nこの調子でほかの人の願いも解決していきましょう！");
         }
         else

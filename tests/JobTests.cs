@@ -64,6 +64,7 @@ public class JobTests
 
     [Theory]
     [InlineData(1)]
+    [InlineData(3)]
     public void HelpSwitchesToTheRoomAndBack(int stage)
     {
         Host host = Stage(stage);
