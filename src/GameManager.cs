@@ -73,10 +73,10 @@ public class GameManager : MonoBehaviour
         //壁の番号をインクリメント
         wallNo++;
         //表示する壁の番号が壁の数を超えていたら1に
-        if (wallNo > 2)
+        if (wallNo > WALL_ROOM)
         {
             // Wraps so the help button cycles between the two walls.
-            wallNo = 1;
+            wallNo = WALL_ILAND;
         }
         //壁の番号から壁に切り替える
         DisplayWall();
